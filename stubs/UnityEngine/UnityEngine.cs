@@ -1,5 +1,6 @@
 // A stand-in for the Unity engine types that src/ calls, so that the library builds and runs
-// outside Unity. It holds only the members src/ uses; inside Unity the real engine takes its place.
+// outside Unity. It holds the members src/ uses, plus positionCount, GetPosition and ToString so
+// that a caller can read results back; inside Unity the real engine takes its place.
 namespace UnityEngine
 {
     public struct Vector2
