@@ -43,14 +43,14 @@ namespace com.draritec.lib.curves
 		}
 
 		public Vector3[] LinePoints(int pointCount) {
-			Vector3[] vv = new Vector3[pointCount];
+			Vector3[] points = new Vector3[pointCount];
 			for (int i = 0; i < pointCount; i++) {
 				// Spreads t evenly from 0 to 1 inclusive, e.g. 5 points give 0, 0.25, 0.5, 0.75,
 				// 1. pointCount must be at least 2 to avoid dividing by zero.
 				float t = (float)(i) / (float)(pointCount - 1);
-				vv[i] = this.Interpolate(t);
+				points[i] = this.Interpolate(t);
 			}
-			return vv;
+			return points;
 		}
 
 		public void ApplyToLineRenderer(LineRenderer line, int pointCount)
