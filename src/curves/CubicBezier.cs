@@ -47,7 +47,7 @@ namespace com.draritec.lib.curves
 			for (int i = 0; i < pointCount; i++) {
 				// Spreads t evenly from 0 to 1 inclusive, e.g. 5 points give 0, 0.25, 0.5, 0.75,
 				// 1. pointCount must be at least 2 to avoid dividing by zero.
-				float t = (float)(i) / (float)(pointCount - 1);
+				float t = (float)i / (pointCount - 1);
 				points[i] = this.Interpolate(t);
 			}
 			return points;
